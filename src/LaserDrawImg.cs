@@ -1,0 +1,49 @@
+using System.Drawing;
+using System.Windows.Forms;
+using System.Threading;
+
+namespace LaserImg
+{
+    public class LaserDrawImg
+    {
+        private int width;
+        private int x;
+        private int y;
+        private int height;
+        private int x2;
+        private int y2;
+        private bool flag = false;
+
+        /// <summary>
+        /// Runs only on the first call per instance; later calls do nothing because flag stays true
+        /// after the drawing finishes.
+        /// </summary>
+        public void LaserImg(Image ImgPath, Form frm)
+        {
+            if (flag == false)
+            {
+                Bitmap image = new Bitmap(ImgPath);
+                x = 0;
+                y = 0;
+                x2 = image.Width;
+                y2 = image.Height;
+
+                Graphics gs = frm.CreateGraphics();
+                for (int i = 0; i < image.Width; i++)
+                {
+                    // The 10 ms pause per column blocks the calling thread, so a 200-pixel-wide
+                    // picture takes at least two seconds.
+                    Thread.Sleep(10);
+                    for (int j = 0; j < image.Height; j++)
+                    {
+                        Color color = image.GetPixel(i, j);
+                        // Every line ends at the picture's bottom-right corner (x2, y2).
+                        gs.DrawLine(new Pen(color), i, j, x2, y2);
+                    }
+                }
+                flag = !flag;
+                frm.BackgroundImage = image;
+            }
+        }
+    }
+}
