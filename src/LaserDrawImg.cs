@@ -38,9 +38,11 @@ namespace LaserImg
                     {
                         Color color = image.GetPixel(i, j);
                         // Every line ends at the picture's bottom-right corner (x2, y2).
-                        gs.DrawLine(new Pen(color), i, j, x2, y2);
+                        using (Pen pen = new Pen(color))
+                            gs.DrawLine(pen, i, j, x2, y2);
                     }
                 }
+                gs.Dispose();
                 flag = !flag;
                 frm.BackgroundImage = image;
             }
