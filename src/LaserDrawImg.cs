@@ -18,11 +18,11 @@ namespace LaserImg
         /// Runs only on the first call per instance; later calls do nothing because flag stays true
         /// after the drawing finishes.
         /// </summary>
-        public void LaserImg(Image ImgPath, Form frm)
+        public void LaserImg(Image img, Form frm)
         {
             if (flag == false)
             {
-                Bitmap image = new Bitmap(ImgPath);
+                Bitmap image = new Bitmap(img);
                 x = 0;
                 y = 0;
                 x2 = image.Width;
