@@ -12,15 +12,15 @@ namespace LaserImg
         private int height;
         private int x2;
         private int y2;
-        private bool flag = false;
+        private bool drawn = false;
 
         /// <summary>
-        /// Runs only on the first call per instance; later calls do nothing because flag stays true
+        /// Runs only on the first call per instance; later calls do nothing because drawn stays true
         /// after the drawing finishes.
         /// </summary>
         public void LaserImg(Image img, Form frm)
         {
-            if (flag == false)
+            if (drawn == false)
             {
                 Bitmap image = new Bitmap(img);
                 x = 0;
@@ -43,7 +43,7 @@ namespace LaserImg
                     }
                 }
                 gs.Dispose();
-                flag = !flag;
+                drawn = !drawn;
                 frm.BackgroundImage = image;
             }
         }
